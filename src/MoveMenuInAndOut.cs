@@ -59,18 +59,18 @@ public class MoveMenuInAndOut : MonoBehaviour
     {
         var outOfTheWayX = outOfTheWayPositionX;
         Vector3 pos = base.transform.position;
-        float num = pos.x = outOfTheWayX;
-        Vector3 vector1 = base.transform.position = pos;
+        pos.x = outOfTheWayX;
+        base.transform.position = pos;
 
         int outOfTheWayY = outOfTheWayPositionY;
         Vector3 pos2 = base.transform.position;
-        float num2 = pos2.y = outOfTheWayY;
-        Vector3 vector2 = base.transform.position = pos2;
+        pos2.y = outOfTheWayY;
+        base.transform.position = pos2;
 
         int outOfTheWayZ = outOfTheWayPositionZ;
         Vector3 pos3 = base.transform.position;
-        float num3 = pos3.z = outOfTheWayZ;
-        Vector3 vector3 = base.transform.position = pos3;
+        pos3.z = outOfTheWayZ;
+        base.transform.position = pos3;
     }
 
     /// <summary>
@@ -80,18 +80,18 @@ public class MoveMenuInAndOut : MonoBehaviour
     {
         var inTheWayX = inTheWayPositionX;
         Vector3 pos = base.transform.position;
-        float num = pos.x = inTheWayX;
-        Vector3 vector1 = base.transform.position = pos;
+        pos.x = inTheWayX;
+        base.transform.position = pos;
 
         int inTheWayY = inTheWayPositionY;
         Vector3 pos2 = base.transform.position;
-        float num2 = pos2.y = inTheWayY;
-        Vector3 vector2 = base.transform.position = pos2;
+        pos2.y = inTheWayY;
+        base.transform.position = pos2;
 
         int inTheWayZ = inTheWayPositionZ;
         Vector3 pos3 = base.transform.position;
-        float num3 = pos3.z = inTheWayZ;
-        Vector3 vector3 = base.transform.position = pos3;
+        pos3.z = inTheWayZ;
+        base.transform.position = pos3;
     }
 
     public virtual void Main()
