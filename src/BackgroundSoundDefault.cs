@@ -27,10 +27,9 @@ public class BackgroundSoundDefault : MonoBehaviour
 
     public virtual void Update()
     {
-        bool isMusicOn = true;
         // Both branches test the same key press, so one press of P flips musicOn exactly once per
         // frame.
-        if (musicOn == isMusicOn && Input.GetKeyDown(KeyCode.P))
+        if (musicOn && Input.GetKeyDown(KeyCode.P))
             TurnSoundOff();
         else if (!musicOn && Input.GetKeyDown(KeyCode.P))
             TurnSoundOn();
